@@ -1,0 +1,11 @@
+namespace LaunchPad
+{
+    public partial class AccessDenied
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.Label Label1;
+
+        protected global::System.Web.UI.WebControls.Label Label2;
+    }
+}
