@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Xml;
 using System.IO;
-using Torranor.Collab.Utilities;
 
 namespace AidpsBaseFlags
 {

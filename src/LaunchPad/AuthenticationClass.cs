@@ -139,7 +139,7 @@ namespace LaunchPad
                     toError = ApertaSecurityInformation.ASIUser.ASIGetUserLogInfomation(argUserName, out xmlString,"");
                     if (toError.ErrorCode == 70000 && xmlString.Length > 0)
                     {
-                        SecuritySQLSentryCommon.Secure.TempMembershipUser te = Aperta.Utilities.XmlSerializeUtils.From<SecuritySQLSentryCommon.Secure.TempMembershipUser>(xmlString);
+                        SecuritySQLSentryCommon.Secure.TempMembershipUser te = AidpsBaseFlags.XmlSerializerHelper.From<SecuritySQLSentryCommon.Secure.TempMembershipUser>(xmlString);
                         argLastLogin = te.LastLoginDate.ToShortDateString() + " - " + te.LastLoginDate.ToShortTimeString();
                     }
                 }
@@ -599,11 +599,11 @@ namespace LaunchPad
                     {
                         // The statistics and last-sign-on calls are made only on this route. They
                         // are bracketed by performance log lines.
-                        Global.WriteLine("Stats  " + argUserName,Aperta.Utilities.DebugLog.LoggerTypes.LogPerformance);
+                        Global.WriteLine("Stats  " + argUserName,Torranor.Utilities.DebugLog.LoggerTypes.LogPerformance);
                         argLastLogin = AidpsWebServiceAPI.GetLastSignOn(argUserName);
-                        Global.WriteLine("Stats  1 " + argUserName, Aperta.Utilities.DebugLog.LoggerTypes.LogPerformance);
+                        Global.WriteLine("Stats  1 " + argUserName, Torranor.Utilities.DebugLog.LoggerTypes.LogPerformance);
                         AidpsWebServiceAPI.RecordSignOnStat(argUserName);
-                        Global.WriteLine("Stats > " + argUserName, Aperta.Utilities.DebugLog.LoggerTypes.LogPerformance);
+                        Global.WriteLine("Stats > " + argUserName, Torranor.Utilities.DebugLog.LoggerTypes.LogPerformance);
                     }
                 }
                 else

@@ -4,7 +4,7 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using TorranorSecurityInformation;
+using ApertaSecurityInformation;
 using DocArchive_Common;
 
 
@@ -26,10 +26,10 @@ namespace LaunchPad
 
         private void SetNewPasswordTooltipText()
         {
-            TorranorSecurityInformation.TorranorSecuritySQLSentry.PasswordRequirements oPasswordRequirements;            
+            ApertaSecurityInformation.ApertaSecuritySQLSentry.PasswordRequirements oPasswordRequirements;            
             // The tooltip is only set when the requirements lookup returns 70000, the code this
             // page treats as success; on any other code the field gets no title.
-            Torranor_Errors ovErrors = ASIUser.ASIGetPasswordRequirements(out oPasswordRequirements);
+            Aperta_Errors ovErrors = ASIUser.ASIGetPasswordRequirements(out oPasswordRequirements);
             if ((ovErrors.ErrorCode == 70000))
             {
                 NewPassword.Attributes["title"] = (oPasswordRequirements.Description);
@@ -85,7 +85,7 @@ namespace LaunchPad
 
         protected void ChangePassword_Click(Object sender, EventArgs e)
         {
-            Torranor_Errors ovErrors;
+            Aperta_Errors ovErrors;
             ErrorText.Text = "";
             // An empty username is sent when the session holds none, so the change fails rather
             // than throwing.

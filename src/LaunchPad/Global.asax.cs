@@ -9,10 +9,10 @@ using System.Web;
 using System.Web.Security;
 using System.Web.SessionState;
 using System.Security.Principal;
-using TorranorSecurityInformation;
-using TorranorUtilitiesServiceWrapper;
+using ApertaSecurityInformation;
+using Torranor.Utilities;
 using DocArchive_Common;
-using Torranor.Utilities.DebugLog;
+using static Torranor.Utilities.DebugLog;
 using ApplicationUserInformation = Torranor.Utilities.UserInformation.CheckUserinformation.ApplicationUserInformation;
 using System.Linq;
 
@@ -25,7 +25,7 @@ namespace LaunchPad
         /// The message always goes to the trace; it is also sent to the debug log, with user and
         /// session, only when its level is at or above LoggerType.
         /// </summary>
-        public static void WriteLine(string argMessage, LoggerTypes argMessageType)
+        public static void WriteLine(string argMessage, LoggerTypes argMessageType = LoggerTypes.Diagnostics)
         {
             System.Diagnostics.Trace.WriteLine(argMessage);
             try
@@ -50,7 +50,7 @@ namespace LaunchPad
                             vsSessionID = HttpContext.Current.Session.SessionID;
                         }
                     }
-                    TorranorUtilitiesWrapper.DebugWrite("TorranorSecurityAdmin", string.Format("{0} : {1} : {2}", vsUsername, vsSessionID, argMessage));
+                    DebugLog.Write("TorranorSecurityAdmin", string.Format("{0} : {1} : {2}", vsUsername, vsSessionID, argMessage));
                 }
             }
             catch (Exception ex)
@@ -192,7 +192,7 @@ namespace LaunchPad
                 // The stored cookie token is deleted when the session ends.
                 if (Session["CookieToken"] != null)
                 {
-                    TorranorSecurityInformation.ASIUserInformation.DeleteToken(Session["CookieToken"].ToString());
+                    ApertaSecurityInformation.ASIUserInformation.DeleteToken(Session["CookieToken"].ToString());
                 }
                 Session.RemoveAll();
                 Session.Abandon();

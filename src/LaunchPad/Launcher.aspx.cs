@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using Aperta.Utilities;
+using Torranor.Utilities;
 using ApertaSecurityInformation;
 using System.Security;
 using System.Security.Cryptography;

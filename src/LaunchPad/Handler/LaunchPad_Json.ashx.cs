@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Web.Security;
 using System.IO;
-using TorranorSecurityInformation;
+using ApertaSecurityInformation;
 using DocArchive_Common;
 
 

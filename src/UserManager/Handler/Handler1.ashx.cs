@@ -9,7 +9,6 @@ using System.IO;
 using System.Text;
 using System.ServiceModel;
 using System.Security;
-using ApertaUtilities;
 using Elmah;
 using SecuritySQLSentryCommon;
 using DocArchive_Common;
@@ -45,7 +44,7 @@ namespace UserManager.Handler
             //-------------------------------------------------------------
             public class AidpsRestriction
             {
-                public Secure.WebAidpsRestrictionData RestrictionData { get; set; }
+                public AidpsBaseFlags.WebAidpsRestrictionData RestrictionData { get; set; }
             }
             //-------------------------------------------------------------
             
