@@ -490,6 +490,7 @@ namespace LaunchPad
             ticketData.TokenId = argToken;
             ticketData.Applications = argApplications.Replace(',', '|');
             ticketData.Source = "1";
+            ticketData.Roles = Cookielist.ToUpper();
             
             Global.WriteLine(string.Format("CompleteLogin:SessionID={0}:Roles={1}:Source={2}", ticketData.SessionID, ticketData.Roles, ticketData.Source),
                 DebugLog.LoggerTypes.Diagnostics);

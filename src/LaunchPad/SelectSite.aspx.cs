@@ -42,7 +42,7 @@ namespace LaunchPad
                     SiteList.Items.Add(new ListItem("", ""));
                     foreach (var item in Global.ovSiteList)
                     {
-                        if (siteId != null && siteId == item.Value)
+                        if (siteId != null && siteId == item.Key)
                         {
                             SiteList.Items.Insert(1, new ListItem(item.Key + ' ' + item.Value, item.Key));
                         }

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="LaunchPad.Handler.LaunchPad_Json" %>
