@@ -25,6 +25,7 @@ pid $run/nginx/nginx.pid;
 error_log $run/nginx/error.log;
 events { worker_connections 64; }
 http {
+  underscores_in_headers on;
   access_log $run/nginx/access.log;
   client_body_temp_path $run/nginx/body;
   fastcgi_temp_path $run/nginx/fastcgi;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Security.Claims;
 using System.Security.Principal;
 using System.Web;
 using System.Web.Security;
@@ -14,7 +13,7 @@ namespace SetUpRolesExample
     /// <summary>
     /// Plays an application that shares LaunchPad's sign-on cookie: Default.ashx?app=NAME issues the
     /// per-application ticket cookie from the stored token record when the request lacks it, then
-    /// lets SetUpRoles build the principal and writes its name and roles.
+    /// lets SetUpRoles build the principal and writes its name and the stored roles it holds.
     /// </summary>
     public class Default : IHttpHandler
     {
@@ -29,32 +28,28 @@ namespace SetUpRolesExample
                 return;
             }
             string appCookieName = FormsAuthentication.FormsCookieName + "_" + app;
-            if (context.Request.Cookies[appCookieName] == null)
+            FormsAuthenticationTicket ticket = FormsAuthentication.Decrypt(signOn.Value);
+            TicketUserData signOnData = TicketDataHelper.DeserialiseData(ticket.UserData);
+            Guid token;
+            TokenRecord record = new TokenRecord { Applications = app };
+            bool stored = Guid.TryParse(signOnData.TokenId, out token);
+            record.TokenInformation = token;
+            stored = stored && ASIUserInformation.RetrieveToken(ref record).ErrorCode == 70000;
+            if (stored && context.Request.Cookies[appCookieName] == null)
             {
-                FormsAuthenticationTicket ticket = FormsAuthentication.Decrypt(signOn.Value);
-                TicketUserData signOnData = TicketDataHelper.DeserialiseData(ticket.UserData);
-                Guid token;
-                TokenRecord record = new TokenRecord { Applications = app };
-                if (Guid.TryParse(signOnData.TokenId, out token))
+                TicketUserData appData = new TicketUserData
                 {
-                    record.TokenInformation = token;
-                    if (ASIUserInformation.RetrieveToken(ref record).ErrorCode == 70000)
-                    {
-                        TicketUserData appData = new TicketUserData
-                        {
-                            SessionID = signOnData.SessionID,
-                            TokenId = signOnData.TokenId,
-                            Applications = record.Applications,
-                            Roles = record.Roles,
-                            Source = signOnData.Source
-                        };
-                        FormsAuthenticationTicket appTicket = new FormsAuthenticationTicket(1, ticket.Name, DateTime.Now,
-                            ticket.Expiration, false, TicketDataHelper.SerialiseData(appData));
-                        HttpCookie cookie = new HttpCookie(appCookieName, FormsAuthentication.Encrypt(appTicket)) { HttpOnly = true, Path = "/" };
-                        context.Response.Cookies.Add(cookie);
-                        context.Request.Cookies.Add(cookie);
-                    }
-                }
+                    SessionID = signOnData.SessionID,
+                    TokenId = signOnData.TokenId,
+                    Applications = record.Applications,
+                    Roles = record.Roles,
+                    Source = signOnData.Source
+                };
+                FormsAuthenticationTicket appTicket = new FormsAuthenticationTicket(1, ticket.Name, DateTime.Now,
+                    ticket.Expiration, false, TicketDataHelper.SerialiseData(appData));
+                HttpCookie cookie = new HttpCookie(appCookieName, FormsAuthentication.Encrypt(appTicket)) { HttpOnly = true, Path = "/" };
+                context.Response.Cookies.Add(cookie);
+                context.Request.Cookies.Add(cookie);
             }
             GenericPrincipal principal = SetUpRoles.SetUpRoles.SetUpUserRoles(app, signOn);
             if (principal == null)
@@ -63,7 +58,7 @@ namespace SetUpRolesExample
                 return;
             }
             context.Response.Write("User: " + principal.Identity.Name + "\nApplication: " + app + "\nRoles: "
-                + string.Join(",", principal.Claims.Where(c => c.Type == ClaimTypes.Role).Select(c => c.Value)));
+                + string.Join(",", record.Roles.Split(',').Where(principal.IsInRole)));
         }
 
         public bool IsReusable

@@ -755,6 +755,12 @@ namespace LaunchPad
                     return false;
                 }
             }
+            // The records built on either route are saved under the token handed back for the ticket.
+            if (ovApplicationList.Count > 0)
+            {
+                argToken = ovApplicationList[0].TokenInformation.ToString();
+                ApertaSecurityInformation.ASIUserInformation.AddRolesForToken(ovApplicationList);
+            }
             // This overwrites argSiteName and argOriginName that were set inside the loop.
             AidpsWebServiceAPI.GetSiteId(argSiteId, argOriginId, out argSiteName, out argOriginName);
             AidpsWebServiceAPI.RecordSignOnStat(argUserName);

@@ -87,8 +87,7 @@ namespace LaunchPad
             //If no postback, and we have appsetting SSOLOGIN, try SSO login.
             if (!IsPostBack)
             {
-                
-                Response.Cookies.Clear();
+
 
 				if (ConfigurationManager.AppSettings["SSOLOGIN"] != null)
                 {
@@ -105,6 +104,8 @@ namespace LaunchPad
 
                 if (ssoLogin != "1")
                 {
+                    // An SSO sign-on keeps the new session's cookie: the ticket issued below names that session.
+                    Response.Cookies.Clear();
                     Session.Clear();
                     FormsAuthentication.SignOut();
                 }
