@@ -4,6 +4,7 @@
 # The run folder (run/) is laid out anew from the seed data at every start. Ctrl-C stops it all.
 #   PORT       nginx port on 127.0.0.1 (default 8080)
 #   FCGI_PORT  fastcgi-mono-server4 port on 127.0.0.1 (default 9000)
+#   EXTRA_APPLICATIONS  more ",/path:folder" applications to serve (the tests' configured copies)
 # The Aidps stand-in's port, 8731, is the one the sites' Web.config files name.
 set -euo pipefail
 top=$(cd "$(dirname "$0")" && pwd)
@@ -53,7 +54,7 @@ trap 'exit 0' INT TERM
 export TMPDIR="$run/tmp" MONO_IOMAP=all
 mono "$top/stubs/AidpsService/bin/AidpsService.exe" "$AIDPS_PORT" "$top/stubs/AidpsService/AidpsData.xml" "$run" > "$run/aidps.log" 2>&1 &
 pids+=($!)
-fastcgi-mono-server4 /applications=/:"$top/src/LaunchPad",/SessionHeartbeat:"$top/src/SessionHeartbeat",/UserManager:"$top/src/UserManager",/RolesExample:"$top/examples/SetUpRolesExample" \
+fastcgi-mono-server4 /applications=/:"$top/src/LaunchPad",/SessionHeartbeat:"$top/src/SessionHeartbeat",/UserManager:"$top/src/UserManager",/RolesExample:"$top/examples/SetUpRolesExample"${EXTRA_APPLICATIONS:-} \
   /socket=tcp:127.0.0.1:$FCGI_PORT > "$run/fastcgi.log" 2>&1 &
 pids+=($!)
 nginx -c "$run/nginx/nginx.conf" -p "$run/nginx" &

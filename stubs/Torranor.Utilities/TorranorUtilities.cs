@@ -92,7 +92,7 @@ namespace Torranor.Utilities.UserInformation
             public string UserName { get; private set; }
 
             /// <summary>At most this many sessions for one user at once.</summary>
-            public int MaxNumberofConnectionsForOneUser { get { return 5; } }
+            public int MaxNumberofConnectionsForOneUser { get { return 10; } }
 
             public int NumberOfConnections { get { lock (ovSessions) return ovSessions.Count; } }
 
