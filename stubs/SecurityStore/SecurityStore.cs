@@ -151,14 +151,23 @@ namespace ApertaSecurityInformation
 
         public static IEnumerable<XElement> Tokens(XElement argRoot, Guid argToken, string argApplication)
         {
-            return argRoot.Elements("Token").Where(t => (string)t.Attribute("Id") == argToken.ToString()
-                && string.Equals((string)t.Attribute("Application"), argApplication, StringComparison.OrdinalIgnoreCase));
+            return ForTokenAndApplication(argRoot, "Token", "Id", argToken, argApplication);
         }
 
         public static IEnumerable<XElement> UserInfo(XElement argRoot, Guid argToken, string argApplication)
         {
-            return argRoot.Elements("UserInfo").Where(t => (string)t.Attribute("Token") == argToken.ToString()
+            return ForTokenAndApplication(argRoot, "UserInfo", "Token", argToken, argApplication);
+        }
+
+        private static IEnumerable<XElement> ForTokenAndApplication(XElement argRoot, string argElement, string argTokenAttribute, Guid argToken, string argApplication)
+        {
+            return argRoot.Elements(argElement).Where(t => (string)t.Attribute(argTokenAttribute) == argToken.ToString()
                 && string.Equals((string)t.Attribute("Application"), argApplication, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public static ApertaSecuritySQLSentry.ApplicationDetails[] Details(IEnumerable<XElement> argGrants)
+        {
+            return argGrants.Select(g => new ApertaSecuritySQLSentry.ApplicationDetails { ApplicationName = (string)g.Attribute("Application") }).ToArray();
         }
     }
 
@@ -222,7 +231,7 @@ namespace ApertaSecurityInformation
                         floating = "1";
                 }
                 token = g0.ToString();
-                details = grants.Select(g => new ApertaSecuritySQLSentry.ApplicationDetails { ApplicationName = (string)g.Attribute("Application") }).ToArray();
+                details = StoreFile.Details(grants);
                 applications = string.Join(",", details.Select(d => d.ApplicationName));
                 site = w.SiteID;
                 origin = w.Origin;
@@ -255,7 +264,7 @@ namespace ApertaSecurityInformation
                 XElement user = StoreFile.FindUser(root, argUserName);
                 if (user == null)
                     return new Aperta_Errors(Aperta_Errors.UnknownUser, "Unknown user");
-                details = StoreFile.Grants(user).Select(g => new ApertaSecuritySQLSentry.ApplicationDetails { ApplicationName = (string)g.Attribute("Application") }).ToArray();
+                details = StoreFile.Details(StoreFile.Grants(user));
                 return Ok();
             });
             argApplicationDetails = details;
