@@ -188,14 +188,14 @@ namespace Security.Tests
             Browser b = new Browser().SignIn("kjones", "Autumn33");
             string handler = "/UserManager/Handler/Handler1.ashx";
             Assert.Contains("\\\"MinimumLength\\\":8", b.Json(handler, "GetPasswordRequirements"));
-            Assert.Equal("{\"d\":[{\"Key\":\"ErrorCode\",\"Value\":\"0\"},{\"Key\":\"ErrorMessage\",\"Value\":\"User not found. Please enter a valid user name and password\"}]}",
+            Assert.Equal("{\"d\":[{\"Key\":\"ErrorCode\",\"Value\":\"-1\"},{\"Key\":\"ErrorMessage\",\"Value\":\"User not found. Please enter a valid user name and password\"}]}",
                 b.Json(handler, "ChangeUserPassword", new { CurrentPassword = "wrong", NewPassword = "Winter44x" }));
             Assert.Equal("{\"d\":[{\"Key\":\"ErrorCode\",\"Value\":\"0\"},{\"Key\":\"ErrorMessage\",\"Value\":\"\"}]}",
                 b.Json(handler, "ChangeUserPassword", new { CurrentPassword = "Autumn33", NewPassword = "Winter44x" }));
             Assert.Equal("/Launcher.aspx", new Browser().SignIn("kjones", "Winter44x").Path);
             Assert.Contains("\"OK\"", b.Json(handler, "Audit", new { Message = "1829999", Parameter = "line1\nline2" }));
             Assert.Contains("1829999 kjones line1 line2", Sites.ReadRunFile("audit.log"));
-            Assert.Equal("{\"d\":}", b.Json(handler, "Unknown"));
+            Assert.Equal("{\"d\":null}", b.Json(handler, "Unknown"));
         }
 
         [Fact]

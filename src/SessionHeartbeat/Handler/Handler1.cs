@@ -31,9 +31,9 @@ namespace SessionHeartbeat.Handler
             if (content.Length > 0)
             {
                 // The body must be a JSON object; it is read with string keys such as "Func" and
-                // "FieldData".
+                // "FieldData". A body without "Func" runs no function.
                 var des = serializer.Deserialize<dynamic>(content);
-                if (des["Func"] != null)
+                if (des.ContainsKey("Func") && des["Func"] != null)
                 {
                     FuncType = des["Func"];
                 }

@@ -114,7 +114,7 @@ namespace UserManager.Handler
                     //
                     if (context.Request["Func"] != null)
                     {
-                        Func = context.Request["Func"].ToUpper();
+                        Func = context.Request["Func"];
                     }
                 }
 
@@ -157,7 +157,7 @@ namespace UserManager.Handler
                         {
                             KeyValuePair<String, String>[] rtnData = new KeyValuePair<string, string>[2];
 
-                            rtnData[0] = new KeyValuePair< String, String >( "ErrorCode",    "0" );
+                            rtnData[0] = new KeyValuePair< String, String >( "ErrorCode",    "-1" );
                             rtnData[1] = new KeyValuePair< String, String >( "ErrorMessage", retVal2.ErrorMessage );
 
                             returnValue = jsDeserializer.Serialize(rtnData.ToArray());
@@ -210,9 +210,8 @@ namespace UserManager.Handler
                             KeyValuePair<String, String>[] rtnData = new KeyValuePair<string, string>[2];
 
                             rtnData[0] = new KeyValuePair<String, String>("ErrorCode", "-1");
-                            // returnValue is still empty at this point, so a failed lookup sends
-                            // an empty ErrorMessage with ErrorCode -1.
-                            rtnData[1] = new KeyValuePair<String, String>("ErrorMessage", returnValue);
+                            // A failed lookup sends its error message with ErrorCode -1.
+                            rtnData[1] = new KeyValuePair<String, String>("ErrorMessage", retVal.ErrorMessage);
 
                             returnValue = jsDeserializer.Serialize(rtnData.ToArray());
                         }
@@ -301,8 +300,8 @@ namespace UserManager.Handler
             context.Response.Clear();
             context.Response.ContentType = "application/json; charset=utf-8";
             // The payload is wrapped in a "d" property, so clients read the result from
-            // response.d.
-            context.Response.Write("{\"d\":" + outputbuffer.ToString() + "}");
+            // response.d; a Func that no branch handles gives null.
+            context.Response.Write("{\"d\":" + (outputbuffer.Length > 0 ? outputbuffer.ToString() : "null") + "}");
             // no-store and no server caching keep password and audit responses out of browser and
             // server caches.
             context.Response.Cache.SetNoStore();
