@@ -249,7 +249,7 @@ namespace LaunchPad
                         authCookie = Request.Cookies[cookieName];
                         authCookie.Expires = System.DateTime.Now.AddDays(-1);
                         authCookie.Value = "";
-                        Request.Cookies.Add(authCookie);
+                        Response.Cookies.Add(authCookie);
                     }
                 }
 
@@ -258,7 +258,7 @@ namespace LaunchPad
                     authCookie = Request.Cookies["UserDisplay_AidpsDisplay"];
                     authCookie.Expires = System.DateTime.Now.AddDays(-1);
                     authCookie.Value = "";
-                    Request.Cookies.Add(authCookie);
+                    Response.Cookies.Add(authCookie);
 
                 }
                 if (Request.Cookies["UserDisplay_AidpsDisplay"] != null)
@@ -266,7 +266,7 @@ namespace LaunchPad
                     authCookie = Request.Cookies["UserDisplay_AidpsDisplay"];
                     authCookie.Expires = System.DateTime.Now.AddDays(-1);
                     authCookie.Value = "";
-                    Request.Cookies.Add(authCookie);
+                    Response.Cookies.Add(authCookie);
 
                 }
             }
@@ -278,7 +278,7 @@ namespace LaunchPad
 
         private string CheckAuditMessage(string argMessage)
         {
-            if (argMessage.Length > 256)
+            if (argMessage.Length > 255)
             {
                 return argMessage.Substring(0, 255);
             }

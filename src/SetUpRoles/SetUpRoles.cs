@@ -38,8 +38,8 @@ namespace SetUpRoles
         }
 
         /// <summary>
-        /// Returns null when there is no cookie or no matching application ticket; in that case
-        /// Context.User is left unchanged.
+        /// Returns null when there is no cookie, no valid ticket or no matching application ticket;
+        /// in that case Context.User is left unchanged.
         /// </summary>
         public static GenericPrincipal SetUpUserRoles(string ApplicationName, HttpCookie AuthCookie, out string argSource, out string argSession, out string argUserData)
         {
@@ -59,10 +59,13 @@ namespace SetUpRoles
                 string[] Applications;
 
                 FormsAuthenticationTicket ticket = FormsAuthentication.Decrypt(authTicket);
+                // A cookie that does not decrypt, or an expired ticket, gives no principal.
+                if (ticket == null || ticket.Expired)
+                    return principal;
                 ticketData = TicketDataHelper.DeserialiseData(ticket.UserData);
 
-                // Roles is expected to look like "APP=role1,role2"; with no '=' in it, Roles[1]
-                // does not exist and the lookup throws.
+                // Roles is expected to look like "APP=role1,role2"; with no '=' in it there is no
+                // list after the name, and no application matches.
                 string[] Roles = ticketData.Roles.Split(new Char[] { '=' });
 
                 // just in case that there is an additional user b.s.
@@ -82,16 +85,17 @@ namespace SetUpRoles
 
                     // Otherwise the part after '=' is a comma list of application names, and the
                     // match needs them in upper case.
-                    Applications = Roles[1].Split(new Char[] { ',' });
+                    Applications = Roles.Length > 1 ? Roles[1].Split(new Char[] { ',' }) : new string[0];
 
                     if (Applications.Contains(ApplicationName.ToUpper()))
                     {
                         // Application roles come from a separate cookie named from the forms
                         // cookie name plus "_" plus the application name.
+                        // It counts only while it is unexpired and names the same user as the forms ticket.
                         HttpCookie appticket = Context.Request.Cookies[FormsAuthentication.FormsCookieName + "_" + ApplicationName];
-                        if (appticket != null)
+                        FormsAuthenticationTicket ticket2 = appticket == null ? null : FormsAuthentication.Decrypt(appticket.Value);
+                        if (ticket2 != null && !ticket2.Expired && String.Equals(ticket2.Name, ticket.Name, StringComparison.OrdinalIgnoreCase))
                         {
-                            FormsAuthenticationTicket ticket2 = FormsAuthentication.Decrypt(appticket.Value);
                             ticketData = TicketDataHelper.DeserialiseData(ticket2.UserData);
                             string[] r = ticketData.Roles.Split(new Char[] { ',' });
                             id = new GenericIdentity(ticket2.Name.ToUpper());

@@ -203,8 +203,12 @@ namespace Security.Tests
         {
             Browser b = new Browser().SignIn("fsite", "Floating1");
             Assert.Equal("User: FSITE\nApplication: apertaWC\nRoles: CAPTURE,FLOATING SITE", b.Get("/RolesExample/Default.ashx?app=apertaWC").Html);
-            Assert.NotNull(b.Cookie(".LAUNCHPADAUTH_apertaWC"));
+            string fsiteTicket = b.Cookie(".LAUNCHPADAUTH_apertaWC");
+            Assert.NotNull(fsiteTicket);
             Assert.Equal("The user holds no application named apertaWS", b.Get("/RolesExample/Default.ashx?app=apertaWS").Html);
+            Assert.Null(b.SignIn("jsmith", "Welcome1").Cookie(".LAUNCHPADAUTH_apertaWC"));
+            b.Cookies.Add(new Uri(Sites.Base), new Cookie(".LAUNCHPADAUTH_apertaWC", fsiteTicket));
+            Assert.Equal("The user holds no application named apertaWC", b.Get("/RolesExample/Default.ashx?app=apertaWC").Html);
         }
 
         /// <summary>The token of the browser's sign-on: the store's records name its session.</summary>
