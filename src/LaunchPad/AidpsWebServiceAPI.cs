@@ -82,6 +82,7 @@ namespace LaunchPad
                 client = new LaunchPad.AidpsWebService.TorranorAidpsWebServiceClassSoapClient("TorranorAidpsWebServiceClassSoap");
             }
             results = client.ProcessMessage(webDcb.InnerXml);
+            client.Close();
             if (results.Elements("Errors").Any())
             {
                 // On failure the error text is passed back through the Application out value in
@@ -137,6 +138,7 @@ namespace LaunchPad
                     // This assignment only changes the local copy of the parameter, so the error
                     // text never reaches the caller, who sees just false.
                     Application = results.Elements("Errors").ElementAt(0).Value;
+                    client.Close();
                     return false;
                 }
                 else
@@ -189,6 +191,7 @@ namespace LaunchPad
                     // Errors in this second reply are not checked. A reply without a Permissions
                     // element leaves WorkSource empty and the method still returns true.
                     results = client.ProcessMessage(webDcb.InnerXml);
+                    client.Close();
                     if (results.Elements("Permissions").Any())
                     {
                         permissions = results.Elements("Permissions").ElementAt(0);
@@ -282,9 +285,8 @@ namespace LaunchPad
             XElement results;
             XmlDocument webDcb = new XmlDocument();
             // The message is loaded as given, so the caller must pass well-formed XML with any
-            // user values already escaped. Format with no arguments still treats braces as format
-            // items.
-            webDcb.LoadXml(String.Format(argMessage));
+            // user values already escaped.
+            webDcb.LoadXml(argMessage);
             LaunchPad.AidpsWebService.TorranorAidpsWebServiceClassSoapClient client;
             if (Global.isBackEndHttps())
             {
@@ -295,6 +297,7 @@ namespace LaunchPad
                 client = new LaunchPad.AidpsWebService.TorranorAidpsWebServiceClassSoapClient("TorranorAidpsWebServiceClassSoap");
             }
             results = client.ProcessMessage(webDcb.InnerXml);
+            client.Close();
             if (results.Elements("Errors").Any())
             {
                 return false;
@@ -313,9 +316,10 @@ namespace LaunchPad
             string statType = "1";
             
             // Start and end time are the same value because a sign-on is recorded as a single
-            // instant. Calling Now twice can put date and time on opposite sides of midnight.
-            string StartEndTime = DateTime.Now.ToString("HHmmss");
-            string sysDate = DateTime.Now.ToString("yyyyMMdd");
+            // instant. Date and time come from one read of Now, so they agree around midnight.
+            DateTime now = DateTime.Now;
+            string StartEndTime = now.ToString("HHmmss");
+            string sysDate = now.ToString("yyyyMMdd");
 
             Global.WriteLine(">RecordSignOnStat " + Operator, DebugLog.LoggerTypes.alldebugs);
 
@@ -332,6 +336,7 @@ namespace LaunchPad
                 client = new LaunchPad.AidpsWebService.TorranorAidpsWebServiceClassSoapClient("TorranorAidpsWebServiceClassSoap");
             }
             XElement results = client.ProcessMessage(WebDcb.InnerXml);
+            client.Close();
             if (results.Elements("Errors").Any())
             {
                 Global.WriteLine("RecordSignOnStat> " + results.ToString() + " " + Operator, DebugLog.LoggerTypes.physicalerrors);
@@ -368,6 +373,7 @@ namespace LaunchPad
                 // Origins element.
                 WebDcb.LoadXml(String.Format(@"<WebDCB><Msg Func=""GetSites"" Site=""0""/><Msg Func=""GetOrigins"" Origin=""0"" /></WebDCB>"));
                 XElement results = client.ProcessMessage(WebDcb.InnerXml);
+                client.Close();
                 if (results.Elements("Sites").Any())
                 {
                     XElement sites = results.Elements("Sites").ElementAt(0);
@@ -459,6 +465,7 @@ namespace LaunchPad
             XmlDocument webDcb = new XmlDocument();
             webDcb.LoadXml(String.Format(@"<WebDCB><Msg Func=""GetSites"" /></WebDCB>"));
             XElement results = client.ProcessMessage(webDcb.InnerXml);
+            client.Close();
             if (results.Elements("Errors").Any())
             {
                 return false;
@@ -499,6 +506,7 @@ namespace LaunchPad
                 XmlDocument WebDcb = new XmlDocument();
                 WebDcb.LoadXml(String.Format(@"<WebDCB><Msg Func=""GetStatistics""><Statistic StatType=""1""  Application=""82""  Operator=""{0}""></Statistic></Msg></WebDCB>", SecurityElement.Escape(argLastSign)));
                 XElement results = client.ProcessMessage(WebDcb.InnerXml);
+                client.Close();
                 // The last Statistics element is used. If there is none, Last throws and the catch
                 // returns an empty string.
                 XElement stats = results.Elements("Statistics").Last();
@@ -545,15 +553,15 @@ namespace LaunchPad
                 client = new LaunchPad.AidpsWebService.TorranorAidpsWebServiceClassSoapClient("TorranorAidpsWebServiceClassSoap");
             }
             XElement results = client.ProcessMessage(WebDcb.InnerXml);
+            client.Close();
 
             if (results.Elements("Sites").Any())
             {                
                 XElement sites = results.Elements("Sites").ElementAt(0);
                 foreach (XElement child in sites.Elements())
                 {
-                    // Unlike the list loader, this assumes every site carries a Central attribute.
-                    // A site without one throws here because there is no catch.
-                    if (child.Attribute("Central").Value != "0")
+                    // As in the list loader, a site without a Central attribute is not central.
+                    if (child.Attribute("Central") != null && child.Attribute("Central").Value != "0")
                     {
                         return child.Attribute("ID").Value;
                     }
@@ -581,6 +589,7 @@ namespace LaunchPad
                 client = new LaunchPad.AidpsWebService.TorranorAidpsWebServiceClassSoapClient("TorranorAidpsWebServiceClassSoap");
             }
             XElement results = client.ProcessMessage(WebDcb.InnerXml);
+            client.Close();
             if (results.Elements("Errors").Any())
             {
                 return "";

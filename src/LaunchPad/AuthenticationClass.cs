@@ -73,12 +73,10 @@ namespace LaunchPad
             toError = ApertaSecurityInformation.ASIUser.ASIGetUserInfo(argToken, "apertaGLOBAL", out s);
             if (toError.ErrorCode == 70000)
             {
-                // An empty string keeps argDisplayInfo null while the result stays 70000.
-                // ValidateApertaUser checks for a null idi, so it calls this again for the next
-                // application.
+                // An empty string gives an empty display info, as a missing record (70051) does.
+                argDisplayInfo = new AidpsBaseFlags.AidpsASDDisplayInfo();
                 if (s.Length > 0)
                 {
-                    argDisplayInfo = new AidpsBaseFlags.AidpsASDDisplayInfo();
                     AidpsBaseFlags.WebAidpsRestrictionData w = AidpsBaseFlags.XmlSerializerHelper.From<AidpsBaseFlags.WebAidpsRestrictionData>(s);
                     // The global entry is cleared only after it has been read and deserialized.
                     toError = ApertaSecurityInformation.ASIUser.ASIClearUserInfo(argToken, "apertaGLOBAL");
@@ -207,7 +205,7 @@ namespace LaunchPad
                                     argFloating = "1";
                             // The application is added to argApplications before its restrictions
                             // are read. If that read fails, the else branch below replaces the
-                            // whole list with the error text.
+                            // whole list with the error text and the validation fails.
                             if (argApplications.Length == 0)
                                 argApplications = ad.ApplicationName;
                             else
@@ -232,6 +230,7 @@ namespace LaunchPad
                             else
                             {
                                 argApplications = toError.ErrorMessage;
+                                return false;
                             }
                         }
                         else
@@ -720,9 +719,13 @@ namespace LaunchPad
                                 t.Roles = r.Roles;
                                 t.UserName = argUserName;
                                 t.SessionId = System.Web.HttpContext.Current.Session.SessionID;
-                                // The restriction data here is never filled from r, so the names
-                                // are looked up with the default SiteID and Origin.
+                                // The restriction data takes its site and origin from r, as on the
+                                // password route.
                                 AidpsBaseFlags.WebAidpsRestrictionData w = new AidpsBaseFlags.WebAidpsRestrictionData();
+                                if (r.Origin.Length > 0)
+                                    w.Origin = Convert.ToInt32(r.Origin);
+                                if (r.SiteId.Length > 0)
+                                    w.SiteID = Convert.ToInt32(r.SiteId);
                                 String SiteName; String OriginName;
                                 AidpsWebServiceAPI.GetSiteId(w.SiteID.ToString(), w.Origin.ToString(), out SiteName, out OriginName);
 
@@ -731,6 +734,12 @@ namespace LaunchPad
                                 argSiteName = w.SiteID.ToString();
                                 argOriginName = w.ToString();
                                 idi.ASDInfo = w;
+                                if (r.ListOfQueues.Length > 0)
+                                {
+                                    AidpsBaseFlags.SuspenseData ds = new AidpsBaseFlags.SuspenseData();
+                                    ds.Queues.AddRange(r.ListOfQueues.Split(',').Select(int.Parse));
+                                    idi.ApplicationRestrictions = AidpsBaseFlags.XmlSerializerHelper.ToXML(ds);
+                                }
                                 idi.Infobase.OriginName = OriginName;
                                 idi.Infobase.SiteName = SiteName;
                                 t.Restrictions = AidpsBaseFlags.XmlSerializerHelper.ToXML(idi);
@@ -782,7 +791,7 @@ namespace LaunchPad
         /// <summary>
         /// Sets the site id and site name on every stored token record that belongs to the ticket
         /// in the forms-authentication cookie, then saves those records again. A null cookie does
-        /// nothing, and the method always returns true.
+        /// nothing and returns true; otherwise the result tells whether the records were saved.
         /// </summary>
         public static Boolean SetSite(HttpCookie AuthCookie,int Site,string SiteName)
         {
@@ -821,7 +830,7 @@ namespace LaunchPad
                     }
                 }
                 AidpsBaseFlags.XmlSerializerHelper.ToXML<List<SecuritySQLSentryCommon.TokenRecord>>(ovTokenInformation);
-                ApertaSecurityInformation.ASIUserInformation.AddRolesForToken(ovTokenInformation);
+                return ApertaSecurityInformation.ASIUserInformation.AddRolesForToken(ovTokenInformation).ErrorCode == 70000;
             }
             return true;
         }

@@ -87,6 +87,11 @@ namespace LaunchPad
         {
             Aperta_Errors ovErrors;
             ErrorText.Text = "";
+            if (GetNewPassword() != GetConfirmPassword())
+            {
+                ShowLoginPage_ErrorLabel("Unable to change your password. The new password and its confirmation do not match.");
+                return;
+            }
             // An empty username is sent when the session holds none, so the change fails rather
             // than throwing.
             ovErrors = ASIUser.ASIChangeUserPassword(GetUsername(), GetPassword(), GetNewPassword());

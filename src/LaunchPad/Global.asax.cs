@@ -137,9 +137,10 @@ namespace LaunchPad
             LoggerType = LoggerTypes.Error;
             if (ConfigurationManager.AppSettings["LOGGINGTYPE"] != null)
             {
-                // A LOGGINGTYPE value that is not a valid LoggerTypes name leaves LoggerType at
-                // the default value of the enum type, not at Error.
-                Enum.TryParse(ConfigurationManager.AppSettings["LOGGINGTYPE"].ToString(), out LoggerType);
+                // A LOGGINGTYPE value that is not a valid LoggerTypes name leaves LoggerType at Error.
+                LoggerTypes parsedType;
+                if (Enum.TryParse(ConfigurationManager.AppSettings["LOGGINGTYPE"].ToString(), out parsedType))
+                    LoggerType = parsedType;
             }
         }
 
@@ -200,7 +201,7 @@ namespace LaunchPad
             }
             catch (Exception exp)
             {
-
+                WriteLine("Session_End " + exp.Message, LoggerTypes.Exception);
             }                   
         }
 

@@ -63,6 +63,24 @@
             <div id="divPos12" runat="server" class="Pos">
                 <div id="div10" runat="server" class="Empty"></div>
             </div>
+            <div id="divPos13" runat="server" class="Pos">
+                <div id="div11" runat="server" class="Empty"></div>
+            </div>
+            <div id="divPos14" runat="server" class="Pos">
+                <div id="div12" runat="server" class="Empty"></div>
+            </div>
+            <div id="divPos15" runat="server" class="Pos">
+                <div id="div13" runat="server" class="Empty"></div>
+            </div>
+            <div id="divPos16" runat="server" class="Pos">
+                <div id="div14" runat="server" class="Empty"></div>
+            </div>
+            <div id="divPos17" runat="server" class="Pos">
+                <div id="div15" runat="server" class="Empty"></div>
+            </div>
+            <div id="divPos18" runat="server" class="Pos">
+                <div id="div16" runat="server" class="Empty"></div>
+            </div>
         </div>
     </form>
     <script>

@@ -94,7 +94,10 @@ namespace LaunchPad
 
 
             //update site for signOn session
-            LaunchPad.AuthenticationClass.SetSite(cookie, siteId, site);
+            if (!LaunchPad.AuthenticationClass.SetSite(cookie, siteId, site))
+            {
+                return;
+            }
 
             Session.Add("SITEID", siteId);
             Session.Add("SITENAME", site);

@@ -65,6 +65,9 @@ namespace Security.Tests
             Assert.Contains("<span>Web Supervisor</span>", b.Html);
             Assert.Contains("Roles: VIEW,SUPERVISOR", b.Get("/RolesExample/Default.ashx?app=apertaWS").Html);
             Assert.Equal("/Sso/AccessDenied.aspx", new Browser("UID", "nobody").Get("/Sso/Login.aspx").Path);
+            Assert.Equal("/SsoLegacy/SelectSite.aspx", new Browser("UID", "lfloat").Get("/SsoLegacy/Login.aspx").Path);
+            string record = Sites.ReadRunFile("SecurityStore.xml").Split(new[] { "<Token " }, StringSplitOptions.None).Single(t => t.Contains("UserName=\"lfloat\""));
+            Assert.Contains("&lt;SiteID&gt;3&lt;/SiteID&gt;", record);
         }
 
         [Fact]
@@ -87,6 +90,8 @@ namespace Security.Tests
             Browser b = new Browser().SignIn("rreset", "Reset123");
             Assert.Equal("/ChangePassword.aspx", b.Path);
             Assert.Contains("title=\"At least 8 characters", b.Html);
+            b.Post("ChangePasswordButton", "Password", "Reset123", "NewPassword", "Fresh2026", "ConfirmPassword", "Fresh2062");
+            Assert.Equal("Unable to change your password. The new password and its confirmation do not match.", b.Text("ErrorText"));
             b.Post("ChangePasswordButton", "Password", "Reset123", "NewPassword", "Oldpass1", "ConfirmPassword", "Oldpass1");
             Assert.Equal("Unable to change your password. Password been used before", b.Text("ErrorText"));
             b.Post("ChangePasswordButton", "Password", "Reset123", "NewPassword", "short", "ConfirmPassword", "short");

@@ -51,6 +51,9 @@ namespace Security.Tests
             Assert.Equal("2,3,4", layout[3]);
             Assert.Equal("2,3,4,8,9,10,5,6,7", layout[9]);
             Assert.False(layout.ContainsKey(19));
+            Assert.All(layout, l => Assert.Equal(l.Key, l.Value.Split(',').Take(l.Key).Distinct().Count()));
+            string markup = System.IO.File.ReadAllText(System.IO.Path.Combine(Sites.Top, "src/LaunchPad/Launcher.aspx"));
+            Assert.All(layout.Values.SelectMany(v => v.Split(',')), p => Assert.Contains("id=\"divPos" + p + "\"", markup));
         }
 
         [Fact]

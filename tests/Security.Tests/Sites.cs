@@ -15,8 +15,8 @@ namespace Security.Tests
 {
     /// <summary>
     /// Starts the program with start.sh on its own ports, serving beside the three sites configured
-    /// copies of LaunchPad: /Legacy (UseASDSignOn 0), /Sso (SSOLOGIN 1) and /Broken (legacy route,
-    /// web service endpoint on a closed port).
+    /// copies of LaunchPad: /Legacy (UseASDSignOn 0), /Sso (SSOLOGIN 1), /SsoLegacy (both) and
+    /// /Broken (legacy route, web service endpoint on a closed port).
     /// </summary>
     public class Sites : IDisposable
     {
@@ -31,8 +31,10 @@ namespace Security.Tests
             if (Directory.Exists(copies))
                 Directory.Delete(copies, true);
             string legacy = "key=\"UseASDSignOn\" value=\"0\"";
+            Func<string, string> sso = c => c.Replace("key=\"SSOLOGIN\" value=\"0\"", "key=\"SSOLOGIN\" value=\"1\"");
             string extra = Copy(copies, "Legacy", c => c.Replace("key=\"UseASDSignOn\" value=\"1\"", legacy))
-                + Copy(copies, "Sso", c => c.Replace("key=\"SSOLOGIN\" value=\"0\"", "key=\"SSOLOGIN\" value=\"1\""))
+                + Copy(copies, "Sso", sso)
+                + Copy(copies, "SsoLegacy", c => sso(c).Replace("key=\"UseASDSignOn\" value=\"1\"", legacy))
                 + Copy(copies, "Broken", c => c.Replace("key=\"UseASDSignOn\" value=\"1\"", legacy).Replace("127.0.0.1:8731", "127.0.0.1:1"));
             ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(Top, "start.sh") + "\"") { UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = "8090";
