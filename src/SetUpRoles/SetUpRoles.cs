@@ -90,8 +90,8 @@ namespace SetUpRoles
                     if (Applications.Contains(ApplicationName.ToUpper()))
                     {
                         // Application roles come from a separate cookie named from the forms
-                        // cookie name plus "_" plus the application name.
-                        // It counts only while it is unexpired and names the same user as the forms ticket.
+                        // cookie name plus "_" plus the application name. It counts only while it
+                        // is unexpired and names the same user as the forms ticket.
                         HttpCookie appticket = Context.Request.Cookies[FormsAuthentication.FormsCookieName + "_" + ApplicationName];
                         FormsAuthenticationTicket ticket2 = appticket == null ? null : FormsAuthentication.Decrypt(appticket.Value);
                         if (ticket2 != null && !ticket2.Expired && String.Equals(ticket2.Name, ticket.Name, StringComparison.OrdinalIgnoreCase))
