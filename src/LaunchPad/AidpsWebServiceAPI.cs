@@ -13,7 +13,7 @@ namespace LaunchPad
     public class AidpsWebServiceAPI
     {
         /// <summary>
-        /// Validates the ssouserexists.
+        /// Checks that a single sign-on user exists, and reads their roles, site and origin.
         /// </summary>
         /// <param name="UserName">Name of the user.</param>
         /// <param name="Application">The application.</param>
@@ -29,7 +29,7 @@ namespace LaunchPad
             SiteId = "";
             Origin = "";
             SiteName = "";
-            AidpsWebServiceAPI.AidpsPermissionsRecord rec = new AidpsPermissionsRecord();      
+            AidpsWebServiceAPI.AidpsPermissionsRecord rec;
             // The result of the role lookup is returned as is, and the out values are copied from
             // the record even on failure, when they hold whatever fields were filled before the
             // error or empty strings.
@@ -45,7 +45,7 @@ namespace LaunchPad
 
 
         /// <summary>
-        /// Aidpswss_signons the specified user name.
+        /// Signs the user on through the web service, then reads their roles, site and origin.
         /// </summary>
         /// <param name="UserName">Name of the user.</param>
         /// <param name="Password">The password.</param>
@@ -106,7 +106,7 @@ namespace LaunchPad
             }
         }
         /// <summary>
-        /// Validates the ssouserpassword.
+        /// Gets the sign-on roles and restrictions of a user for an application.
         /// </summary>
         /// <param name="UserName">Name of the user.</param>
         /// <param name="Application">The application.</param>
@@ -276,7 +276,7 @@ namespace LaunchPad
         }
 
         /// <summary>
-        /// Generics the process message.
+        /// Sends a message to the web service; false when the reply holds Errors.
         /// </summary>
         /// <param name="argMessage">The arg message.</param>
         /// <returns></returns>
@@ -371,7 +371,7 @@ namespace LaunchPad
                 }
                 // Both lists are requested in one message, and the reply carries a Sites and an
                 // Origins element.
-                WebDcb.LoadXml(String.Format(@"<WebDCB><Msg Func=""GetSites"" Site=""0""/><Msg Func=""GetOrigins"" Origin=""0"" /></WebDCB>"));
+                WebDcb.LoadXml(@"<WebDCB><Msg Func=""GetSites"" Site=""0""/><Msg Func=""GetOrigins"" Origin=""0"" /></WebDCB>");
                 XElement results = client.ProcessMessage(WebDcb.InnerXml);
                 client.Close();
                 if (results.Elements("Sites").Any())
@@ -395,8 +395,8 @@ namespace LaunchPad
                 }
                 if (results.Elements("Origins").Any())
                 {
-                    XElement sites = results.Elements("Origins").ElementAt(0);
-                    foreach (XElement child in sites.Elements())
+                    XElement origins = results.Elements("Origins").ElementAt(0);
+                    foreach (XElement child in origins.Elements())
                     {
                         if (!Global.ovOriginList.ContainsKey(child.Attribute("ID").Value))
                         {
@@ -463,7 +463,7 @@ namespace LaunchPad
                 client = new LaunchPad.AidpsWebService.TorranorAidpsWebServiceClassSoapClient("TorranorAidpsWebServiceClassSoap");
             }
             XmlDocument webDcb = new XmlDocument();
-            webDcb.LoadXml(String.Format(@"<WebDCB><Msg Func=""GetSites"" /></WebDCB>"));
+            webDcb.LoadXml(@"<WebDCB><Msg Func=""GetSites"" /></WebDCB>");
             XElement results = client.ProcessMessage(webDcb.InnerXml);
             client.Close();
             if (results.Elements("Errors").Any())
@@ -485,14 +485,13 @@ namespace LaunchPad
         /// <summary>
         /// Gets the last sign on.
         /// </summary>
-        /// <param name="argLastSign">The arg last sign.</param>
+        /// <param name="argUserName">The user whose last sign-on is read.</param>
         /// <returns></returns>
-        public static string GetLastSignOn(String argLastSign)
+        public static string GetLastSignOn(String argUserName)
         {
             try
             {
-                DateTime lastLogInDate = new DateTime();
-                Global.WriteLine(">GetLastSignOn  " + argLastSign, DebugLog.LoggerTypes.alldebugs);
+                Global.WriteLine(">GetLastSignOn  " + argUserName, DebugLog.LoggerTypes.alldebugs);
                 LaunchPad.AidpsWebService.TorranorAidpsWebServiceClassSoapClient client;
                 if (Global.isBackEndHttps())
                 {
@@ -504,7 +503,7 @@ namespace LaunchPad
                 }
 
                 XmlDocument WebDcb = new XmlDocument();
-                WebDcb.LoadXml(String.Format(@"<WebDCB><Msg Func=""GetStatistics""><Statistic StatType=""1""  Application=""82""  Operator=""{0}""></Statistic></Msg></WebDCB>", SecurityElement.Escape(argLastSign)));
+                WebDcb.LoadXml(String.Format(@"<WebDCB><Msg Func=""GetStatistics""><Statistic StatType=""1""  Application=""82""  Operator=""{0}""></Statistic></Msg></WebDCB>", SecurityElement.Escape(argUserName)));
                 XElement results = client.ProcessMessage(WebDcb.InnerXml);
                 client.Close();
                 // The last Statistics element is used. If there is none, Last throws and the catch
@@ -516,15 +515,15 @@ namespace LaunchPad
                     string format = "yyyyMMddHHmmss";
                     // StartTime may lose leading zeros, so it is padded to six digits. For example
                     // "20240105" plus "93015" becomes "20240105093015", which reads as 09:30:15.
-                    string lastSignOnDate = statsLast.Attribute("SystemDate").Value + statsLast.Attribute("StartTime").Value.ToString().PadLeft(6, '0');
-                    lastLogInDate = DateTime.ParseExact(lastSignOnDate, format, null);
+                    string lastSignOnDate = statsLast.Attribute("SystemDate").Value + statsLast.Attribute("StartTime").Value.PadLeft(6, '0');
+                    DateTime lastLogInDate = DateTime.ParseExact(lastSignOnDate, format, null);
                     // The output uses the server's current culture for its short date and time
                     // formats.
                     return lastLogInDate.ToShortDateString() + " - " + lastLogInDate.ToShortTimeString();
                 }
                 else
                 {
-                    Global.WriteLine("GetLast Sign on  " + argLastSign, DebugLog.LoggerTypes.alldebugs);
+                    Global.WriteLine("GetLast Sign on  " + argUserName, DebugLog.LoggerTypes.alldebugs);
                     return "";
                 }
             }
@@ -542,7 +541,7 @@ namespace LaunchPad
         public static string GetCentralSiteId()
         {
             XmlDocument WebDcb = new XmlDocument();
-            WebDcb.LoadXml(String.Format(@"<WebDCB><Msg Func=""GetSites"" Central=""1""/></WebDCB>"));
+            WebDcb.LoadXml(@"<WebDCB><Msg Func=""GetSites"" Central=""1""/></WebDCB>");
             LaunchPad.AidpsWebService.TorranorAidpsWebServiceClassSoapClient client;
             if (Global.isBackEndHttps())
             {

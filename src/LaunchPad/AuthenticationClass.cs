@@ -312,7 +312,7 @@ namespace LaunchPad
             , out string argToken, out string argFloating
             , out string argLastLogin)
         {
-            string CentralSite;
+            string SignOnSiteName;
             argToken = "";
             ovApplicationList.Clear();
             argApplications = "";
@@ -322,7 +322,7 @@ namespace LaunchPad
             argLastLogin = "";
             Trace.WriteLine("ValidateGuardianUser");
             if (AidpsWebServiceAPI.AidpsWs_SignOn(argUserName, argPassword,
-                 out argApplications, out argSite, out argOrigin,out CentralSite,
+                 out argApplications, out argSite, out argOrigin,out SignOnSiteName,
                 out argWorkSource, out argFloating))
             {
                 string CentralSiteId = AidpsWebServiceAPI.GetCentralSiteId();
@@ -425,10 +425,9 @@ namespace LaunchPad
         }
         private Boolean ApertaGetQuestion(string argUserName, out string argQuestion)
         {
-            DocArchive_Common.Aperta_Errors toError = new DocArchive_Common.Aperta_Errors();
             try
             {
-                toError = ApertaSecurityInformation.ASIUser.ASIGetSecurityQuestion(argUserName, out argQuestion);
+                DocArchive_Common.Aperta_Errors toError = ApertaSecurityInformation.ASIUser.ASIGetSecurityQuestion(argUserName, out argQuestion);
                 if (toError.ErrorCode == 70000)
                     return true;
                 else
@@ -635,9 +634,7 @@ namespace LaunchPad
 
         public Boolean ResetUserPassword(string argUserName, string argAnswer, out string argErrorMessage)
         {
-            DocArchive_Common.Aperta_Errors toError = new DocArchive_Common.Aperta_Errors();
-
-            toError = ApertaSecurityInformation.ASIUser.ASIResetUserPassword(argUserName, argAnswer);
+            DocArchive_Common.Aperta_Errors toError = ApertaSecurityInformation.ASIUser.ASIResetUserPassword(argUserName, argAnswer);
             if (toError.ErrorCode == 70000)
             {
                 argErrorMessage = "";
@@ -801,7 +798,6 @@ namespace LaunchPad
                 String cookieValue = AuthCookie.Value;
                 System.Web.Security.FormsAuthenticationTicket authTicket = System.Web.Security.FormsAuthentication.Decrypt(cookieValue);
                 TD = SetUpRoles.SetUpRoles.TicketDataHelper.DeserialiseData(authTicket.UserData);
-                SetUpRoles.SetUpRoles.TicketDataHelper.DeserialiseData(authTicket.UserData);
                 List<string> ApplicationList = new List<string>();
                 // Applications in the ticket's user data are separated by '|' and upper-cased
                 // before each lookup.
@@ -812,7 +808,6 @@ namespace LaunchPad
                     SecuritySQLSentryCommon.TokenRecord t = new SecuritySQLSentryCommon.TokenRecord();
                     t.TokenInformation = new Guid (TD.TokenId);
                     t.Applications = app;
-                    AidpsBaseFlags.XmlSerializerHelper.ToXML<SecuritySQLSentryCommon.TokenRecord>(t);
                     DocArchive_Common.Aperta_Errors toError;
                     toError = ApertaSecurityInformation.ASIUserInformation.RetrieveToken(ref t);
                     // Applications whose token cannot be retrieved are skipped, not treated as an
@@ -829,7 +824,6 @@ namespace LaunchPad
                         ovTokenInformation.Add(t);
                     }
                 }
-                AidpsBaseFlags.XmlSerializerHelper.ToXML<List<SecuritySQLSentryCommon.TokenRecord>>(ovTokenInformation);
                 return ApertaSecurityInformation.ASIUserInformation.AddRolesForToken(ovTokenInformation).ErrorCode == 70000;
             }
             return true;

@@ -280,12 +280,12 @@ namespace LaunchPad
                         if (ConfigurationManager.AppSettings["App_" + item].ToString().Length > 0)
                         {
 
-                            string url = "<div id=\"dropDiv" + item.Replace(" ", "") + "\" class=\"AppDivBlock DivEnabled\"  href=\"" + ConfigurationManager.AppSettings["App_" + item].ToString() + "\" value=\"App_" + item + "\">";
-                            url += "<div class=\"products\">" +
+                            string tileHtml = "<div id=\"dropDiv" + item.Replace(" ", "") + "\" class=\"AppDivBlock DivEnabled\"  href=\"" + ConfigurationManager.AppSettings["App_" + item].ToString() + "\" value=\"App_" + item + "\">";
+                            tileHtml += "<div class=\"products\">" +
                                     "<span>" + AppName + "</span>" +
                                     "</div>";
-                            url += "</div>";
-                            targetControl.Controls.Add(new LiteralControl(url));
+                            tileHtml += "</div>";
+                            targetControl.Controls.Add(new LiteralControl(tileHtml));
                             // The position index only advances when a tile is actually added. An
                             // App_ key with an empty value therefore does not use up a grid slot,
                             // and the next application takes that position.
@@ -314,7 +314,6 @@ namespace LaunchPad
         {
             string lvPath = Server.MapPath("~/XML/LayOut.Xml");
             LayOut lvLayOut = new LayOut();
-            lvLayOut.GetLayout(lvPath);
             Dictionary<int, string> lvList = lvLayOut.GetLayout(lvPath);
             // The table only has entries for 1 to 18 tiles, so any other count makes this lookup
             // throw. Example: 3 tiles gives "2,3,4", which places them in divPos2, divPos3 and
@@ -349,7 +348,6 @@ namespace LaunchPad
                             lvOldImgControl.Style["Display"] = "none";
                             HtmlControl lvDivControl = (HtmlControl)this.FindControl("dropDiv" + lvAppName.Replace(" ", string.Empty));
                             RemoveCssClass(lvDivControl, "DivDisabled");
-                            AddCssClass(lvDivControl, "DivEnabled");
                             AddCssClass(lvDivControl, "DivEnabled");
                             lvDivControl.Attributes["href"] = ConfigurationManager.AppSettings[key].ToString();
                             // The signed-in user name is appended as a USERNAME query parameter on
@@ -400,7 +398,7 @@ namespace LaunchPad
                 FormsAuthentication.SignOut();
                 // The audit record is sent after SignOut. User still holds the identity set for
                 // this request, so the operator name is still filled in.
-                AuditMessage("1821004", ""); // Audit logout
+                AuditMessage(AuditMessages.AUDIT_SECURITY_USERLOGGEDOFF.ToString(), "");
                 if (ConfigurationManager.AppSettings["SSOREDIRECTURL"] != null)
                 {
                     lvURL = ConfigurationManager.AppSettings["SSOREDIRECTURL"].ToString();

@@ -31,7 +31,7 @@ namespace LaunchPad
 
         public static T DeserializeXmlStringFile<T>(string argFileName) where T : class, new()
         {
-            T ret = new T();
+            T ret;
             string fileName = argFileName;
             if (File.Exists(fileName))
             {
@@ -51,7 +51,7 @@ namespace LaunchPad
         public static T From<T>(string argXml) where T : class, new()
         {
             
-            T ret = new T();
+            T ret;
             
             Encoding encoding = new UTF8Encoding();
             byte[] Str = encoding.GetBytes(argXml);
@@ -156,10 +156,10 @@ namespace LaunchPad
                     {
                         ovAuthenticationClass = new AuthenticationClass();
                     }
-                    string applications, siteId, originId, siteName, originName, floating, shortName;
+                    string applications, siteId, originId, siteName, originName, floating, token;
                     if (ovAuthenticationClass.ValidateUserSSO(strSVCUser, ApplicationList, out applications, out siteId,
                                                                     out siteName, out originId, out originName,
-                                                                    out shortName, out floating))
+                                                                    out token, out floating))
                     {
                         Global.WriteLine("Passed SSO validation", DebugLog.LoggerTypes.Diagnostics);
                             
@@ -184,7 +184,7 @@ namespace LaunchPad
                             }
 
                             Global.WriteLine("Page_Load SSO SignOn OK", DebugLog.LoggerTypes.Diagnostics);
-                            CompleteLogin(applications, strSVCUser, shortName, floating, false);
+                            CompleteLogin(applications, strSVCUser, token, floating, false);
                     }
                     else
                     {
@@ -327,7 +327,7 @@ namespace LaunchPad
             string strUserPassword;
             bool validated;
             string LoginError = "There was an unknown error. Please contact admin to check details logs.";
-            string ssoToken = "";
+            string floating = "";
 
 
             strUserName = UserName.Text;
@@ -354,15 +354,15 @@ namespace LaunchPad
                         ovAuthenticationClass = new AuthenticationClass();
                     }
 
-                    string siteId, originId, siteName, originName, data, shortName;
+                    string siteId, originId, siteName, originName, lastLogin, token;
                     Global.WriteLine("Validated " + UserName.Text, DebugLog.LoggerTypes.Diagnostic);
                     if (ovAuthenticationClass.ValidateUser(strUserName, strUserPassword, ApplicationList, out applications, out siteId,
-                                                                out siteName, out originId, out originName, out shortName, out ssoToken, out data, out checkPassword))
+                                                                out siteName, out originId, out originName, out token, out floating, out lastLogin, out checkPassword))
                     {
                         Global.WriteLine("Validated   " + UserName.Text, DebugLog.LoggerTypes.Diagnostic);
                         DeleteCookies();
 
-                        Session.Add("CookieToken", shortName);
+                        Session.Add("CookieToken", token);
             
                             if (siteId.Length > 0)
                             {
@@ -385,9 +385,9 @@ namespace LaunchPad
                             }
 
                             //last login 
-                            if (data.Length>0)
+                            if (lastLogin.Length>0)
                             {
-                                Session.Add("LASTLOGIN", data);
+                                Session.Add("LASTLOGIN", lastLogin);
                             }
                             Global.WriteLine("AidpsWs_SignOn OK", DebugLog.LoggerTypes.Diagnostic);
                         validated = true;
@@ -402,7 +402,7 @@ namespace LaunchPad
 
                     if (validated)
                     {
-                        CompleteLogin(applications, UserName.Text, shortName, ssoToken, checkPassword);
+                        CompleteLogin(applications, UserName.Text, token, floating, checkPassword);
                     }
                     else
                     {
