@@ -30,9 +30,9 @@ namespace LaunchPad
             // The tooltip is only set when the requirements lookup returns 70000, the code this
             // page treats as success; on any other code the field gets no title.
             Aperta_Errors ovErrors = ASIUser.ASIGetPasswordRequirements(out oPasswordRequirements);
-            if ((ovErrors.ErrorCode == 70000))
+            if (ovErrors.ErrorCode == 70000)
             {
-                NewPassword.Attributes["title"] = (oPasswordRequirements.Description);
+                NewPassword.Attributes["title"] = oPasswordRequirements.Description;
             }
         }
 
@@ -95,19 +95,16 @@ namespace LaunchPad
             // An empty username is sent when the session holds none, so the change fails rather
             // than throwing.
             ovErrors = ASIUser.ASIChangeUserPassword(GetUsername(), GetPassword(), GetNewPassword());
-            if ((ovErrors.ErrorCode == 70000))
+            if (ovErrors.ErrorCode == 70000)
             {
-                String returnUrl;
-                // The return URL is read but not used; Redirect decides the target from session
-                // state alone.
-                returnUrl = FormsAuthentication.GetRedirectUrl(GetUsername(), false);
+                // Redirect decides the target from session state alone.
                 Redirect();
             }
             else
             {
                 // 70048 means the new password was used before, so it gets its own message; every
                 // other failure shows the generic requirements message.
-                if ((ovErrors.ErrorCode == 70048))
+                if (ovErrors.ErrorCode == 70048)
                 {
                     ShowLoginPage_ErrorLabel("Unable to change your password. Password been used before");
                 }

@@ -50,7 +50,7 @@ namespace LaunchPad
                         HttpCookie c = Request.Cookies[cookie];
                         // A past expiry date makes the browser delete the cookie once the response
                         // arrives.
-                        c.Expires = (System.DateTime.Now.AddDays((-1)));
+                        c.Expires = System.DateTime.Now.AddDays(-1);
                         c.Value = "";
                         Response.Cookies.Add(c);                        
                     }

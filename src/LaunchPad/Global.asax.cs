@@ -31,9 +31,9 @@ namespace LaunchPad
             try
             {
 
-                // Levels are compared as integers, so the enum order sets which messages pass; for
-                // example Error only lets Error and higher through.
-                if ((int)argMessageType >= (int)LoggerType)
+                // Levels are compared by their enum values, so the enum order sets which messages
+                // pass; for example Error only lets Error and higher through.
+                if (argMessageType >= LoggerType)
                 {
                     System.Diagnostics.Trace.WriteLine(argMessage);
                     string vsUsername = "";
@@ -344,7 +344,7 @@ namespace LaunchPad
                     // to the launcher.
                     if (tud.SessionID == HttpContext.Current.Session.SessionID && ValidateCurrentSession(HttpContext.Current.User.Identity.Name, tud.SessionID, out vsErrorMessage) == true)
                     {
-                        string s5 = HttpContext.Current.User.Identity.Name;
+                        // A valid ticket for this session: the request goes on.
                     }
                     else
                     {

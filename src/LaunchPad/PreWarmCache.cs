@@ -18,19 +18,18 @@ namespace LaunchPad
             try
             {
 
-                Trace.WriteLine("" + DateTime.Now.ToLongTimeString() + " : launchpad Preload1");
+                Trace.WriteLine(DateTime.Now.ToLongTimeString() + " : launchpad Preload1");
                 // The result is thrown away; the call only does a little work during warm-up.
                 System.IO.Directory.GetCurrentDirectory();
-                Trace.WriteLine("" + DateTime.Now.ToString("hh:mm:ss.fff") + " : launchpad Preload Complete");
+                Trace.WriteLine(DateTime.Now.ToString("hh:mm:ss.fff") + " : launchpad Preload Complete");
             }
 
             catch (Exception exp)
             {
-                DateTime nowDate = DateTime.Now;
-                Trace.WriteLine(""+ nowDate.ToLongTimeString() + " : launchpad Error of Preload " + exp.Message);
+                Trace.WriteLine(DateTime.Now.ToLongTimeString() + " : launchpad Error of Preload " + exp.Message);
 
             }
-            Trace.WriteLine("" + DateTime.Now.ToLongTimeString() + " : launchpad Preload Finish");
+            Trace.WriteLine(DateTime.Now.ToLongTimeString() + " : launchpad Preload Finish");
 
         }
     }

@@ -21,11 +21,7 @@ namespace LaunchPad
 
         protected void GetQuestion_Click(object sender, EventArgs e)
         {
-            AuthenticationClass AuthObj = null;
-            if (AuthObj == null)
-            {
-                AuthObj = new AuthenticationClass();
-            }
+            AuthenticationClass AuthObj = new AuthenticationClass();
             string securityQuestion;
 
             ErrorText.Text = ""; 
@@ -59,15 +55,10 @@ namespace LaunchPad
 
         protected void SubmitAnswer_Click(object sender, EventArgs e)
         {
-            AuthenticationClass AuthObj = null;
+            AuthenticationClass AuthObj = new AuthenticationClass();
             string ErrorMsg ="";
 
             ErrorText.Text = ""; 
-            
-            if (AuthObj == null)
-            {
-                AuthObj = new AuthenticationClass();
-            }
             
             if (QuestionAnswer.Text.Length > 0)
             {
