@@ -156,7 +156,7 @@ namespace AidpsBaseFlags
         /// </summary>
         public static T From<T>(string argXml) where T : class, new()
         {
-            T returnObject = new T();
+            T returnObject;
 
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
             Byte[] byteArray = encoding.GetBytes(argXml);

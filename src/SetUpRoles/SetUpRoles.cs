@@ -147,11 +147,10 @@ namespace SetUpRoles
             {
                 string result = string.Empty;
 
-                TicketUserData objToBeSerialized = argTicketData;
-                XmlSerializer xmlSerializer = new XmlSerializer(objToBeSerialized.GetType());
+                XmlSerializer xmlSerializer = new XmlSerializer(argTicketData.GetType());
                 using (StringWriter textWriter = new StringWriter())
                 {
-                    xmlSerializer.Serialize(textWriter, objToBeSerialized);
+                    xmlSerializer.Serialize(textWriter, argTicketData);
                     result = textWriter.ToString();
                 }
 
@@ -167,9 +166,9 @@ namespace SetUpRoles
 
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(TicketUserData));
 
-                using (TextReader writer = new StringReader(argSerData))
+                using (TextReader reader = new StringReader(argSerData))
                 {
-                    result = (TicketUserData)xmlSerializer.Deserialize(writer);
+                    result = (TicketUserData)xmlSerializer.Deserialize(reader);
                 }
 
                 return result;

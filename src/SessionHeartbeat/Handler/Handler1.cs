@@ -20,19 +20,18 @@ namespace SessionHeartbeat.Handler
             string FuncType = "";
             string Content = "";
 
-            StringBuilder b = new StringBuilder();
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
 
             // Anonymous callers get an empty user name rather than null.
             var username = context.User != null && context.User.Identity.Name.Length > 0 ? context.User.Identity.Name : "";
 
-            string content = new StreamReader(context.Request.InputStream).ReadToEnd();
+            string jsonString = new StreamReader(context.Request.InputStream).ReadToEnd();
 
-            if (content.Length > 0)
+            if (jsonString.Length > 0)
             {
                 // The body must be a JSON object; it is read with string keys such as "Func" and
                 // "FieldData". A body without "Func" runs no function.
-                var des = serializer.Deserialize<dynamic>(content);
+                var des = serializer.Deserialize<dynamic>(jsonString);
                 if (des.ContainsKey("Func") && des["Func"] != null)
                 {
                     FuncType = des["Func"];
@@ -106,8 +105,7 @@ namespace SessionHeartbeat.Handler
         {
             // TimeOut is the session timeout in minutes, e.g. "20", and is sent as a JSON string,
             // not a number.
-            var json = "{\"LastTime\":\"" + DateTime.Now.ToUniversalTime().ToString() + "\",\"TimeOut\":\"" + TimeOut.ToString() + "\"}";
-            return json;
+            return "{\"LastTime\":\"" + DateTime.Now.ToUniversalTime().ToString() + "\",\"TimeOut\":\"" + TimeOut.ToString() + "\"}";
         }
 
         public bool IsReusable

@@ -59,7 +59,7 @@ namespace UserManager.Handler
             string                  username = "";
             StringBuilder           outputbuffer = new StringBuilder();
 
-            // setup the JSON donors
+            // set up the JSON serializers
             //
             JavaScriptSerializer    js = new JavaScriptSerializer();
             JavaScriptSerializer    jsDeserializer = new JavaScriptSerializer();
@@ -134,13 +134,12 @@ namespace UserManager.Handler
                     {
                         dynamic data = jsDeserializer.Deserialize<object>(FieldData);
 
-                        string UserName = username;
                         string OldPassword = data["CurrentPassword"];
                         string NewPassword = data["NewPassword"];
 
                         // The old and new passwords come straight from FieldData. If either key is
                         // absent, the indexer throws and the catch below reports its message.
-                        Aperta_Errors retVal2 = ApertaSecurityInformation.ASIUser.ASIChangeUserPassword(UserName, OldPassword, NewPassword);
+                        Aperta_Errors retVal2 = ApertaSecurityInformation.ASIUser.ASIChangeUserPassword(username, OldPassword, NewPassword);
 
                         // Only an ErrorCode of 70000 from the security layer counts as success in
                         // this branch.
@@ -151,7 +150,7 @@ namespace UserManager.Handler
                             rtnData[0] = new KeyValuePair< String, String >( "ErrorCode",    "0" );
                             rtnData[1] = new KeyValuePair< String, String >( "ErrorMessage", "" );
 
-                            returnValue = jsDeserializer.Serialize(rtnData.ToArray());
+                            returnValue = jsDeserializer.Serialize(rtnData);
                         }
                         else
                         {
@@ -160,7 +159,7 @@ namespace UserManager.Handler
                             rtnData[0] = new KeyValuePair< String, String >( "ErrorCode",    "-1" );
                             rtnData[1] = new KeyValuePair< String, String >( "ErrorMessage", retVal2.ErrorMessage );
 
-                            returnValue = jsDeserializer.Serialize(rtnData.ToArray());
+                            returnValue = jsDeserializer.Serialize(rtnData);
                         }
                     }
                     catch (Exception err1)
@@ -170,7 +169,7 @@ namespace UserManager.Handler
                         rtnData[0] = new KeyValuePair< String, String >( "ErrorCode",    "-1" );
                         rtnData[1] = new KeyValuePair< String, String >( "ErrorMessage", err1.Message );
 
-                        returnValue = jsDeserializer.Serialize(rtnData.ToArray());
+                        returnValue = jsDeserializer.Serialize(rtnData);
                     }
                     //-------------------------------------
                     outputbuffer.Clear();
@@ -203,7 +202,7 @@ namespace UserManager.Handler
                             rtnData[0] = new KeyValuePair<String, String>("ErrorCode", "0");
                             rtnData[1] = new KeyValuePair<String, String>("ErrorMessage", returnValue);
 
-                            returnValue = jsDeserializer.Serialize(rtnData.ToArray());
+                            returnValue = jsDeserializer.Serialize(rtnData);
                         }
                         else
                         {
@@ -213,7 +212,7 @@ namespace UserManager.Handler
                             // A failed lookup sends its error message with ErrorCode -1.
                             rtnData[1] = new KeyValuePair<String, String>("ErrorMessage", retVal.ErrorMessage);
 
-                            returnValue = jsDeserializer.Serialize(rtnData.ToArray());
+                            returnValue = jsDeserializer.Serialize(rtnData);
                         }
                         //-------------------------------------
                         outputbuffer.Clear();
@@ -226,7 +225,7 @@ namespace UserManager.Handler
                         rtnData[0] = new KeyValuePair<String, String>("ErrorCode", "-1");
                         rtnData[1] = new KeyValuePair<String, String>("ErrorMessage", err2.Message);
 
-                        returnValue = jsDeserializer.Serialize(rtnData.ToArray());
+                        returnValue = jsDeserializer.Serialize(rtnData);
                     }
                     //-------------------------------------
                     outputbuffer.Clear();
@@ -270,7 +269,7 @@ namespace UserManager.Handler
                     rtnData[0] = new KeyValuePair<String, String>("ErrorCode", "0");
                     rtnData[1] = new KeyValuePair<String, String>("ErrorMessage", "OK" );
 
-                    var returnValue = jsDeserializer.Serialize(rtnData.ToArray());
+                    var returnValue = jsDeserializer.Serialize(rtnData);
                     //-------------------------------------
                     outputbuffer.Clear();
                     outputbuffer.Append(returnValue);                    
@@ -289,7 +288,7 @@ namespace UserManager.Handler
                 rtnData[0] = new KeyValuePair<String, String>("ErrorCode", "-1");
                 rtnData[1] = new KeyValuePair<String, String>("ErrorMessage", err.Message);
 
-                returnValue = jsDeserializer.Serialize(rtnData.ToArray());
+                returnValue = jsDeserializer.Serialize(rtnData);
 
                 outputbuffer.Clear();
                 outputbuffer.Append(returnValue);
